@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BlockTowelInBath : MonoBehaviour
+{
+	public static bool TowelTaked;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class DoorBasementScript : MonoBehaviour
+{
+	public static bool DOORisOPEN;
+}

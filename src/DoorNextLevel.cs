@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class DoorNextLevel : MonoBehaviour
+{
+	public static bool LoadingNextLeel;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class FlashlightOutMessage : MonoBehaviour
+{
+	public static bool FlashlightMessageActivated;
+}

@@ -1,0 +1,54 @@
+using UnityEngine;
+
+public class GramaphoneScript : MonoBehaviour
+{
+	public static bool displaymessage;
+	public static bool displaymessageStop;
+	public static bool NoHandle1;
+	public static bool NoHandle2;
+	public static bool UseHandle;
+	public static bool UseHandleMassage;
+	public static bool WindBlack;
+	public static bool WindBlackMassage;
+	public static bool NidleDownBlack;
+	public static bool NidleDownBlackMassage;
+	public static bool PlayingBlack;
+	public static bool PlayingBlackMassage;
+	public static bool EndPlayingBlackMassage1;
+	public static bool EndPlayingBlackMassage2;
+	public static bool EndPlayingBlackMassage3;
+	public static bool NidleUpBlack;
+	public static bool NidleUpBlackMassage;
+	public static bool PlacedRed;
+	public static bool PlacedRedMassage;
+	public static bool WindRed;
+	public static bool WindRedMassage;
+	public static bool NidleDownRed;
+	public static bool NidleDownRedMassage;
+	public static bool PlayingRed;
+	public static bool PlayingRedMassage;
+	public static bool EndPlayingRedMassage;
+	public static bool NidleUpRed;
+	public static bool NidleUpRedMassage;
+	public static bool PlacedGreen;
+	public static bool PlacedGreenMassage;
+	public static bool WindGreen;
+	public static bool WindGreenMassage;
+	public static bool NidleDownGreen;
+	public static bool NidleDownGreenMassage;
+	public static bool PlayingGreen;
+	public static bool PlayingGreenMassage;
+	public static bool EndPlayingGreenMassage;
+	public static bool NidleUpGreen;
+	public static bool NidleUpGreenMassage;
+	public static bool PlacedBlue;
+	public static bool PlacedBlueMassage;
+	public static bool WindBlue;
+	public static bool WindBlueMassage;
+	public static bool NidleDownBlue;
+	public static bool NidleDownBlueMassage;
+	public static bool PlayingBlue;
+	public static bool PlayingBlueMassage;
+	public static bool EndPlayingBlueMassage;
+	public static bool StartMessageOfSound;
+}

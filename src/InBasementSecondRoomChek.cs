@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class InBasementSecondRoomChek : MonoBehaviour
+{
+	public static bool InCollider;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class InBunkerChek : MonoBehaviour
+{
+	public static bool InCollider;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class InConvinentChek : MonoBehaviour
+{
+	public static bool InCollider;
+}

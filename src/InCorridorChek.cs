@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class InCorridorChek : MonoBehaviour
+{
+	public static bool InCollider;
+}

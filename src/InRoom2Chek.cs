@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class InRoom2Chek : MonoBehaviour
+{
+	public static bool InCollider;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class InRoom3Chek : MonoBehaviour
+{
+	public static bool InCollider;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class InWardrobeChek : MonoBehaviour
+{
+	public static bool InCollider;
+}

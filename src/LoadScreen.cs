@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LoadScreen : MonoBehaviour
+{
+	public static bool ShowingLoadingScreen;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class SquereButtonLeft : MonoBehaviour
+{
+	public static bool ButtonPressed;
+	public static bool PressedFirstTime;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class h2_r1_sofa_1_pillow_left : MonoBehaviour
+{
+	public static bool ClosedDoor;
+	public static bool ClosedDoorMassage;
+}

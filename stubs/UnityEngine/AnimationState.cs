@@ -1,0 +1,8 @@
+// Stand-in for the Unity engine, written from the callers in src/; not Unity's code.
+namespace UnityEngine
+{
+	public class AnimationState
+	{
+		public AnimationClip clip;
+	}
+}

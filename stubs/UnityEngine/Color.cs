@@ -1,0 +1,23 @@
+// Stand-in for the Unity engine, written from the callers in src/; not Unity's code.
+namespace UnityEngine
+{
+	public struct Color
+	{
+		public float r;
+		public float g;
+		public float b;
+		public float a;
+
+		public Color(float r, float g, float b, float a)
+		{
+			this.r = r;
+			this.g = g;
+			this.b = b;
+			this.a = a;
+		}
+
+		public static Color green => new Color(0f, 1f, 0f, 1f);
+
+		public static Color yellow => new Color(1f, 0.92f, 0.016f, 1f);
+	}
+}

@@ -1,0 +1,13 @@
+// Stand-in for the Unity engine, written from the callers in src/; not Unity's code.
+namespace UnityEngine
+{
+	public class WaitForSeconds
+	{
+		internal readonly float seconds;
+
+		public WaitForSeconds(float seconds)
+		{
+			this.seconds = seconds;
+		}
+	}
+}
