@@ -340,8 +340,6 @@ public class SaveStates : MonoBehaviour
 				save.WriteLine( string.Empty );
 				save.WriteLine( string.Empty );
 				save.WriteLine( string.Empty );
-				save.WriteLine( string.Empty );
-				save.WriteLine( string.Empty );
 				// From here on the values follow the puzzle section of LoadGame, beginning with
 				// Fireplace.NoWood as an int. The few true entries are the flags a new game starts
 				// with set.
