@@ -4,37 +4,59 @@ using Xunit;
 public class PickUpTest
 {
 	[Fact]
-	public void ActionButtonPutsTheItemInTheFirstEmptySlot()
+	public void ActionButtonTakesTheItemInRangeAndViewForGood()
 	{
-		Play.Reset();
-		GameObject key = null;
-		Engine.AddScene(9, () => {
-			new GameObject("ActionButton").AddComponent<ActionButtonScript>();
-			var player = new GameObject("Player");
-			var camera = player.AddComponent<Camera>();
-			var inventory = new GameObject("Inventory").AddComponent<Inventory>();
-			inventory.AS = inventory.gameObject.AddComponent<AudioSource>();
-			key = new GameObject("Key");
-			key.transform.position = new Vector3(0f, 0f, 5f);
-			key.AddComponent<BoxCollider>();
-			var item = key.AddComponent<PickUpItem>();
-			item.ItemPrefix = "OLD ";
-			item.ItemName = "KEY";
-			item.ItemIndex = "2";
-			item.ObservingObject = key;
-			item.PositionObject = key.transform;
-			item.Player = player.transform;
-			item.Camera = camera;
-			new GameObject("Message").AddComponent<DisplayMainActionMessage>();
-		});
-		Engine.Load(9);
+		Play.House();
+		Play.Stand(Scenes.FlashlightSpot);
+		Assert.Contains("OLD FLASHLIGHT", Engine.Drawn);
+		Assert.Equal(Color.green, Play.Outline("OLD FLASHLIGHT"));
+
+		Play.Press(KeyCode.E);
+		Play.Frames(1);
+		Assert.Equal("OLD FLASHLIGHT", Inventory.slot1);
+		Assert.Equal("FLASHLIGHT", Inventory.slot1Index);
+		Assert.Equal("OLD FLASHLIGHTFLASHLIGHT", PickUpItem.ItemDeleted[0]);
+		Assert.False(Play.Find("OLD FLASHLIGHT").activeSelf);
+		Assert.Contains("OLD FLASHLIGHT\nacquired", Engine.Drawn);
+		Assert.Contains("played PickUp", Engine.Log);
+
+		Engine.Load(2);
+		Play.Frames(2);
+		Assert.False(Play.Find("OLD FLASHLIGHT").activeSelf);
+		Assert.Empty(Engine.Exceptions);
+	}
+
+	[Fact]
+	public void OutOfRangeOrViewNothingIsOfferedButTheFlashlightGlowsInTheDark()
+	{
+		Play.House(() => Curtains.FlashLightHiglightInTheDark = true);
+		Play.Stand(Scenes.FlashlightSpot + new Vector3(-20f, 0f, 0f));
+		Assert.DoesNotContain("OLD FLASHLIGHT", Engine.Drawn);
+		Assert.Equal(Color.yellow, Play.Outline("OLD FLASHLIGHT"));
+		Assert.Null(Play.Outline("SPHERE"));
+
+		Play.Stand(Scenes.GreySphere);
+		Play.Find("Player").transform.eulerAngles = new Vector3(0f, 270f, 0f);
 		Play.Frames(2);
 		Play.Press(KeyCode.E);
+		Assert.Equal("Empty 1", Inventory.slot1);
+		Assert.True(Play.Find("SPHERE").activeSelf);
+	}
 
-		Assert.Equal("OLD KEY", Inventory.slot1);
-		Assert.Equal("OLD KEY2", PickUpItem.ItemDeleted[0]);
-		Assert.False(key.activeSelf);
-		Assert.Contains("OLD KEY\nacquired", Engine.Drawn);
-		Assert.Empty(Engine.Exceptions);
+	[Fact]
+	public void FullInventoryLeavesTheItemWithTheRefusalSound()
+	{
+		Play.House(() => {
+			Inventory.slot1 = Inventory.slot2 = Inventory.slot3 = Inventory.slot4 = "STONE";
+			Inventory.slot5 = Inventory.slot6 = Inventory.slot7 = Inventory.slot8 = "STONE";
+		});
+		Play.Stand(Scenes.GreySphere);
+		Play.Press(KeyCode.E);
+		Play.Frames(1);
+
+		Assert.True(Play.Find("SPHERE").activeSelf);
+		Assert.Contains("played CantPickUp", Engine.Log);
+		Assert.DoesNotContain("played PickUp", Engine.Log);
+		Assert.Equal(0, PickUpItem.i);
 	}
 }
