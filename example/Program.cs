@@ -62,7 +62,6 @@ public static class Program
 			catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException || e is InvalidOperationException)
 			{
 				Console.WriteLine("? " + line + ": " + e.Message);
-				continue;
 			}
 			for (int n = 0; n < frames; n++)
 			{
