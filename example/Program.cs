@@ -145,6 +145,6 @@ public static class Program
 		{
 			return "off";
 		}
-		return color.Value.Equals(Color.green) ? "green" : color.Value.Equals(Color.yellow) ? "yellow" : color.Value.ToString();
+		return color.Value.Equals(Color.green) ? "green" : "yellow";
 	}
 }

@@ -6,7 +6,5 @@ namespace UnityEngine
 		public static float timeScale = 1f;
 
 		public static float time => (float)Engine.time;
-
-		public static float deltaTime => Engine.FrameTime * timeScale;
 	}
 }
