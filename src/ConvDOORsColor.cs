@@ -61,10 +61,10 @@ public class ConvDOORsColor : MonoBehaviour {
             ConvDOOR.gameObject.SetActive(false);
             ConvDOORdublicate.gameObject.SetActive(false);
             ConvDOORBOX.gameObject.SetActive(false);
+            // Played once, on the frame the red door appears.
+            if (!REDDOOR.activeSelf) PlaySound(LoudREDSound);
             REDDOOR.gameObject.SetActive(true);
             RedSteam.SetActive(true);
-            // This runs on every frame in the red state, so the clip is restarted each frame.
-            PlaySound(LoudREDSound);
             // Range and view are checked only in the red state; at exactly 12 units the second
             // test wins and the door counts as out of range.
             if (Vector3.Distance(Player.position, PositionObject.position) <= 12)

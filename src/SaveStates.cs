@@ -1034,6 +1034,7 @@ public class SaveStates : MonoBehaviour
 				StartingText.ShowText = Convert.ToBoolean(load.ReadLine());
 				StartingText.StartTextAlredyShowed = Convert.ToBoolean(load.ReadLine());
 			}
+			load.Dispose();
 			// Cleared after the record is applied, so a pending next-level transition is dropped
 			// when a save is loaded.
 			DoorNextLevel.LoadingNextLeel = false;

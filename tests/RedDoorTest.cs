@@ -20,6 +20,8 @@ public class RedDoorTest
 		Play.Press(KeyCode.E);
 		Play.Wait(0.5f);
 		Assert.Equal(2, Application.loadedLevel);
+		Assert.Single(Engine.Log, "played LoudREDSound");
+		Assert.Equal("played DoorOpen", Engine.Log[Engine.Log.Count - 1]);
 		Play.Wait(0.2f);
 		Assert.Equal(1, Application.loadedLevel);
 		Assert.True(ConvDOORsColor.EndAuthors);

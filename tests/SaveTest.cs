@@ -42,5 +42,9 @@ public class SaveTest
 		Assert.Equal(Scenes.GreySphere - new Vector3(5f, 0f, 0f), Play.Find("Player").transform.position);
 		Assert.Contains("GAME\nLOADED", Engine.Drawn);
 		Assert.Empty(Engine.Exceptions);
+		foreach (string open in Directory.GetFiles("/proc/self/fd"))
+		{
+			Assert.NotEqual(Path.Combine(Application.persistentDataPath, "SaveData.txt"), new FileInfo(open).LinkTarget);
+		}
 	}
 }
