@@ -110,9 +110,9 @@ public class ConvDOORsColor : MonoBehaviour {
         {
             if ((pauseScript.InPause == false) && (SaveStates.displaymessageSAVE == false) && (SaveStates.displaymessageLOAD == false))
             {
-                var PEDESTAL = "open the door";
-                Vector2 sizePEDESTAL = GUI.skin.box.CalcSize(new GUIContent(PEDESTAL));
-                GUI.Box(new Rect(Screen.width / 2 - sizePEDESTAL.x, Screen.height - 300, sizePEDESTAL.x * 2, sizePEDESTAL.y * 2), PEDESTAL, TextEdit);
+                var message = "open the door";
+                Vector2 size = GUI.skin.box.CalcSize(new GUIContent(message));
+                GUI.Box(new Rect(Screen.width / 2 - size.x, Screen.height - 300, size.x * 2, size.y * 2), message, TextEdit);
             }
         }
 	}
