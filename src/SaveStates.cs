@@ -127,7 +127,6 @@ public class SaveStates : MonoBehaviour
 		// the same way.
 		if (NewGame.NewGameState == true)
 		{
-				Transform gamObj = this.gameObject.transform;
 				var save = new StreamWriter(Application.persistentDataPath + "/" + filename);
 				// A new game starts in level index 2. This differs from the default of 1 that
 				// Awake writes.
@@ -1047,9 +1046,8 @@ public class SaveStates : MonoBehaviour
 
 			// The transform is set last, after every value has parsed. A parse failure earlier
 			// leaves the player where the scene placed it.
-			Transform gamObj = this.gameObject.transform;
-			gamObj.position = new Vector3(PosX, PosY, PosZ);
-			gamObj.eulerAngles = new Vector3(RotX, RotY, RotZ);
+			transform.position = new Vector3(PosX, PosY, PosZ);
+			transform.eulerAngles = new Vector3(RotX, RotY, RotZ);
 		}
 	}
 
@@ -1081,21 +1079,20 @@ public class SaveStates : MonoBehaviour
 	/// </summary>
 	void SaveGameBlock()
 	{
-		Transform gamObj = this.gameObject.transform;
 		var save = new StreamWriter(Application.persistentDataPath + "/" + filename);
 		// The current scene index is stored. A later load reopens this scene through
 		// Application.LoadLevel.
 		save.WriteLine(Application.loadedLevel); // INT - Level Index
 		// Always true after a save, which enables the "GAME LOADED" notice on later loads.
 		save.WriteLine(true); //bool - game saved first time
-		save.WriteLine(gamObj.position.x);
-		save.WriteLine(gamObj.position.y);
-		save.WriteLine(gamObj.position.z);
+		save.WriteLine(transform.position.x);
+		save.WriteLine(transform.position.y);
+		save.WriteLine(transform.position.z);
 		// eulerAngles is written rather than the rotation quaternion, so a load rebuilds the
 		// orientation from these three angles.
-		save.WriteLine(gamObj.eulerAngles.x);
-		save.WriteLine(gamObj.eulerAngles.y);
-		save.WriteLine(gamObj.eulerAngles.z);
+		save.WriteLine(transform.eulerAngles.x);
+		save.WriteLine(transform.eulerAngles.y);
+		save.WriteLine(transform.eulerAngles.z);
 		save.WriteLine(PickUpItem.i);
 		save.WriteLine(DoorLockedScript.i);
 		// Null strings are written as empty lines. They load back as empty strings, not null.
