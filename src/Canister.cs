@@ -139,14 +139,14 @@ public class Canister : MonoBehaviour
 		{
 			if (Can != null)
 			{
-				Can.SetActive(value: false);
+				Can.SetActive(false);
 			}
-			CanDublicate.SetActive(value: true);
+			CanDublicate.SetActive(true);
 			if (Hose != null)
 			{
-				Hose.SetActive(value: false);
+				Hose.SetActive(false);
 			}
-			HoseDublicate.SetActive(value: true);
+			HoseDublicate.SetActive(true);
 		}
 		// The four branches below cover every combination of can and hose pickup, so exactly one
 		// of them runs once the search has started.
@@ -154,88 +154,88 @@ public class Canister : MonoBehaviour
 		{
 			if (Flashlight.FlashOn)
 			{
-				Can.SetActive(value: true);
+				Can.SetActive(true);
 			}
 			else if (Can != null && !Flashlight.FlashOn)
 			{
-				Can.SetActive(value: false);
+				Can.SetActive(false);
 			}
 			if (CanDublicate != null && Flashlight.FlashOn)
 			{
-				CanDublicate.SetActive(value: false);
+				CanDublicate.SetActive(false);
 			}
 			else if (CanDublicate != null && !Flashlight.FlashOn)
 			{
-				CanDublicate.SetActive(value: true);
+				CanDublicate.SetActive(true);
 			}
 			// Hose is used without a null check, so the real hose must still exist while it has
 			// not been picked up.
-			Hose.SetActive(value: true);
+			Hose.SetActive(true);
 			if (HoseDublicate != null)
 			{
-				HoseDublicate.SetActive(value: false);
+				HoseDublicate.SetActive(false);
 			}
 		}
 		if (StartSearchHoseAndCan && CanInInventory && !HoseInInventory)
 		{
 			if (Can != null)
 			{
-				Can.SetActive(value: false);
+				Can.SetActive(false);
 			}
 			if (CanDublicate != null)
 			{
-				CanDublicate.SetActive(value: false);
+				CanDublicate.SetActive(false);
 			}
-			Hose.SetActive(value: true);
+			Hose.SetActive(true);
 			if (HoseDublicate != null)
 			{
-				HoseDublicate.SetActive(value: false);
+				HoseDublicate.SetActive(false);
 			}
 		}
 		if (StartSearchHoseAndCan && !CanInInventory && HoseInInventory)
 		{
 			if (Flashlight.FlashOn)
 			{
-				Can.SetActive(value: true);
+				Can.SetActive(true);
 			}
 			else if (Can != null && !Flashlight.FlashOn)
 			{
-				Can.SetActive(value: false);
+				Can.SetActive(false);
 			}
 			if (CanDublicate != null && Flashlight.FlashOn)
 			{
-				CanDublicate.SetActive(value: false);
+				CanDublicate.SetActive(false);
 			}
 			else if (CanDublicate != null && !Flashlight.FlashOn)
 			{
-				CanDublicate.SetActive(value: true);
+				CanDublicate.SetActive(true);
 			}
 			if (Hose != null)
 			{
-				Hose.SetActive(value: false);
+				Hose.SetActive(false);
 			}
 			if (HoseDublicate != null)
 			{
-				HoseDublicate.SetActive(value: false);
+				HoseDublicate.SetActive(false);
 			}
 		}
 		if (StartSearchHoseAndCan && CanInInventory && HoseInInventory)
 		{
 			if (Can != null)
 			{
-				Can.SetActive(value: false);
+				Can.SetActive(false);
 			}
 			if (CanDublicate != null)
 			{
-				CanDublicate.SetActive(value: false);
+				CanDublicate.SetActive(false);
 			}
 			if (Hose != null)
 			{
-				Hose.SetActive(value: false);
+				Hose.SetActive(false);
 			}
 			if (HoseDublicate != null)
 			{
-				HoseDublicate.SetActive(value: false);
+				HoseDublicate.SetActive(false);
 			}
 		}
 		// CanInInventory is only set, never cleared here, so removing the can later does not bring
@@ -638,8 +638,8 @@ public class Canister : MonoBehaviour
 			Inventory.HideCombyFrame = true;
 			Inventory.ItemUsed = true;
 			PlaySound(PlaceHose);
-			OnlyCanister.SetActive(value: false);
-			CanisterWithHose.SetActive(value: true);
+			OnlyCanister.SetActive(false);
+			CanisterWithHose.SetActive(true);
 			HoseUsed = true;
 		}
 		if (Inventory.slot2 + Inventory.slot2Index == "HOSE")
@@ -654,8 +654,8 @@ public class Canister : MonoBehaviour
 			Inventory.HideCombyFrame = true;
 			Inventory.ItemUsed = true;
 			PlaySound(PlaceHose);
-			OnlyCanister.SetActive(value: false);
-			CanisterWithHose.SetActive(value: true);
+			OnlyCanister.SetActive(false);
+			CanisterWithHose.SetActive(true);
 			HoseUsed = true;
 		}
 		if (Inventory.slot3 + Inventory.slot3Index == "HOSE")
@@ -670,8 +670,8 @@ public class Canister : MonoBehaviour
 			Inventory.HideCombyFrame = true;
 			Inventory.ItemUsed = true;
 			PlaySound(PlaceHose);
-			OnlyCanister.SetActive(value: false);
-			CanisterWithHose.SetActive(value: true);
+			OnlyCanister.SetActive(false);
+			CanisterWithHose.SetActive(true);
 			HoseUsed = true;
 		}
 		if (Inventory.slot4 + Inventory.slot4Index == "HOSE")
@@ -686,8 +686,8 @@ public class Canister : MonoBehaviour
 			Inventory.HideCombyFrame = true;
 			Inventory.ItemUsed = true;
 			PlaySound(PlaceHose);
-			OnlyCanister.SetActive(value: false);
-			CanisterWithHose.SetActive(value: true);
+			OnlyCanister.SetActive(false);
+			CanisterWithHose.SetActive(true);
 			HoseUsed = true;
 		}
 		if (Inventory.slot5 + Inventory.slot5Index == "HOSE")
@@ -702,8 +702,8 @@ public class Canister : MonoBehaviour
 			Inventory.HideCombyFrame = true;
 			Inventory.ItemUsed = true;
 			PlaySound(PlaceHose);
-			OnlyCanister.SetActive(value: false);
-			CanisterWithHose.SetActive(value: true);
+			OnlyCanister.SetActive(false);
+			CanisterWithHose.SetActive(true);
 			HoseUsed = true;
 		}
 		if (Inventory.slot6 + Inventory.slot6Index == "HOSE")
@@ -718,8 +718,8 @@ public class Canister : MonoBehaviour
 			Inventory.HideCombyFrame = true;
 			Inventory.ItemUsed = true;
 			PlaySound(PlaceHose);
-			OnlyCanister.SetActive(value: false);
-			CanisterWithHose.SetActive(value: true);
+			OnlyCanister.SetActive(false);
+			CanisterWithHose.SetActive(true);
 			HoseUsed = true;
 		}
 		if (Inventory.slot7 + Inventory.slot7Index == "HOSE")
@@ -734,8 +734,8 @@ public class Canister : MonoBehaviour
 			Inventory.HideCombyFrame = true;
 			Inventory.ItemUsed = true;
 			PlaySound(PlaceHose);
-			OnlyCanister.SetActive(value: false);
-			CanisterWithHose.SetActive(value: true);
+			OnlyCanister.SetActive(false);
+			CanisterWithHose.SetActive(true);
 			HoseUsed = true;
 		}
 		if (Inventory.slot8 + Inventory.slot8Index == "HOSE")
@@ -750,8 +750,8 @@ public class Canister : MonoBehaviour
 			Inventory.HideCombyFrame = true;
 			Inventory.ItemUsed = true;
 			PlaySound(PlaceHose);
-			OnlyCanister.SetActive(value: false);
-			CanisterWithHose.SetActive(value: true);
+			OnlyCanister.SetActive(false);
+			CanisterWithHose.SetActive(true);
 			HoseUsed = true;
 		}
 	}
