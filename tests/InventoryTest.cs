@@ -18,7 +18,7 @@ public class InventoryTest
 		Assert.Equal(3, Inventory.InventoryNumber);
 		Assert.Contains("3: KEY", Engine.Drawn);
 
-		Play.Frames(150);
+		Play.Frames(Inventory.timerValue);
 		Assert.DoesNotContain("3: KEY", Engine.Drawn);
 	}
 }

@@ -12,7 +12,7 @@ public class SaveTest
 		Assert.Equal(2, Application.loadedLevel);
 		Assert.Empty(Engine.Exceptions);
 		Transform player = Play.Find("Player").transform;
-		Assert.Equal(new Vector3(4872.54f, 2275.271f, 1844.042f), player.position);
+		Assert.Equal(Scenes.NewGamePosition, player.position);
 		Assert.Equal(new Vector3(0f, 90f, 0f), player.eulerAngles);
 		Assert.Equal("Empty 1", Inventory.slot1);
 		Assert.True(Fireplace.NoMatches);
